@@ -1,0 +1,16 @@
+namespace D4Viewer.Contract
+{
+    /// <summary>
+    /// Names the archive whose history entry is requested.
+    /// </summary>
+    public class RequestHistory
+    {
+        public string Path { get; set; }
+
+
+        public RequestHistory(string path)
+        {
+            this.Path = path;
+        }
+    }
+}
