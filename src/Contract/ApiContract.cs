@@ -1,5 +1,11 @@
 namespace D4Viewer.Contract
 {
+    public interface IApiRequest
+    {
+    }
+    public interface IApiResponse
+    {
+    }
     public class ApiRequest
     {
         public string Url { get; set; }

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Reflection.Emit;
-using D4Viewer.Common.Archive.ItemOperator;
 using SharpCompress.Common;
 using SharpCompress.Compressors.Xz;
 using SharpCompress.Archives;

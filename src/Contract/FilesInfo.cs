@@ -1,6 +1,6 @@
 namespace D4Viewer.Contract
 {
-    using D4Viewer.Models.Archive;
+    using static D4Viewer.Models.Archive;
     using System.Linq;
     using System.Collections.Generic;
     using System.IO;

@@ -16,7 +16,7 @@ public partial class ShortcutItemViewControl : UserControl
     public void Init(ShortcutItem item, Theme theme, bool isDark)
     {
         // Any category other than Keyboard is shown as mouse, with wheel arrows.
-        if (item.Category == InputCategory.Keyboard)
+        if (item.Category == ShortcutCategory.Keyboard)
         {
             // When RightOnly is set, both labels show RightBinding and LeftBinding is never
             // displayed.

@@ -207,7 +207,7 @@ namespace D4Viewer.Models
                 if (force)
                 {
                     // The old entry is removed before disposing so the list never holds a disposed
-                    // archive; the replacement has status No and is therefore loaded below.
+                    // archive; the replacement has status Empty and is therefore loaded below.
                     this._items.Remove(archive);
                     archive.Dispose();
                     archive = new Archive();
@@ -216,7 +216,7 @@ namespace D4Viewer.Models
 
                 // Only unstarted entries are loaded, so repeated calls for an archive that is
                 // loading or loaded do nothing.
-                if (archive.Status == LoadingStatus.No)
+                if (archive.Status == LoadingStatus.Empty)
                 {
                     this._Load(archive, name, innerArchive, matchDigit, folderSkip);
                 }

@@ -1,7 +1,6 @@
 using D4Viewer.Models;
 using D4Viewer.Contract;
 using D4Viewer.Control;
-using D4Viewer.Libraries;
 using System.Runtime.InteropServices;
 using System;
 
