@@ -94,6 +94,43 @@ internal static class TestSupport
 
     public static void Raise(object target, string method, EventArgs e)
         => typeof(System.Windows.Forms.Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)!.Invoke(target, [e]);
+
+    public static T Field<T>(object target, string name)
+        => (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(target);
+
+    /// <summary>
+    /// Runs open, which shows a modal dialog of type T, and uses the dialog once it is shown,
+    /// then closes it.
+    /// </summary>
+    public static void WithDialog<T>(Action open, Action<T> use) where T : Form
+    {
+        Exception? error = null;
+        using var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (sender, e) =>
+        {
+            var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+            if (dialog == null)
+            {
+                return;
+            }
+            timer.Stop();
+            try
+            {
+                use(dialog);
+            }
+            catch (Exception exception)
+            {
+                error = exception;
+            }
+            dialog.Close();
+        };
+        timer.Start();
+        open();
+        if (error != null)
+        {
+            throw error;
+        }
+    }
 }
 
 /// <summary>
@@ -109,8 +146,13 @@ internal sealed class Window : IDisposable
         Form.Show();
     }
 
-    public T Get<T>(string name)
-        => (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance)!.GetValue(Form);
+    public T Get<T>(string name) => TestSupport.Field<T>(Form, name);
+
+    /// <summary>
+    /// The item of a menu by its text.
+    /// </summary>
+    public ToolStripMenuItem Item(string menu, string text)
+        => Get<ToolStripMenuItem>(menu).DropDownItems.OfType<ToolStripMenuItem>().Single(x => x.Text == text);
 
     public string Page => Get<Label>("lblPage").Text;
     public string Path => Get<Label>("lblPath").Text;

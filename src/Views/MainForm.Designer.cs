@@ -23,6 +23,19 @@ namespace D4Viewer.Views
             menuOpen = new ToolStripMenuItem();
             menuReload = new ToolStripMenuItem();
             menuExit = new ToolStripMenuItem();
+            menuView = new ToolStripMenuItem();
+            menuOperation = new ToolStripMenuItem();
+            menuBookmark = new ToolStripMenuItem();
+            menuFavorite = new ToolStripMenuItem();
+            menuOperationSeparator = new ToolStripSeparator();
+            menuTheme = new ToolStripMenuItem();
+            menuCustomTheme = new ToolStripMenuItem();
+            menuThemeSeparator = new ToolStripSeparator();
+            menuOther = new ToolStripMenuItem();
+            menuShortcut = new ToolStripMenuItem();
+            menuShortcutList = new ToolStripMenuItem();
+            menuJapanese = new ToolStripMenuItem();
+            menuEnglish = new ToolStripMenuItem();
             pictureBox = new PictureBox();
             pnlStopL = new Panel();
             pnlStopR = new Panel();
@@ -50,7 +63,7 @@ namespace D4Viewer.Views
             // menuStrip
             // 
             menuStrip.Dock = DockStyle.Fill;
-            menuStrip.Items.AddRange(new ToolStripItem[] { menuFile });
+            menuStrip.Items.AddRange(new ToolStripItem[] { menuFile, menuView, menuOperation, menuTheme, menuOther });
             menuStrip.Name = "menuStrip";
             menuStrip.TabIndex = 0;
             // 
@@ -77,6 +90,71 @@ namespace D4Viewer.Views
             menuExit.Name = "menuExit";
             menuExit.Text = "終了(&X)";
             menuExit.Click += menuExit_Click;
+            // 
+            // menuView
+            // 
+            menuView.Name = "menuView";
+            menuView.Text = "表示";
+            // 
+            // menuOperation
+            // 
+            menuOperation.DropDownItems.AddRange(new ToolStripItem[] { menuBookmark, menuFavorite, menuOperationSeparator });
+            menuOperation.Name = "menuOperation";
+            menuOperation.Text = "操作";
+            // 
+            // menuBookmark
+            // 
+            menuBookmark.Name = "menuBookmark";
+            menuBookmark.Text = "しおり";
+            menuBookmark.Click += menuBookmark_Click;
+            // 
+            // menuFavorite
+            // 
+            menuFavorite.Name = "menuFavorite";
+            menuFavorite.Text = "お気に入り";
+            menuFavorite.Click += menuFavorite_Click;
+            // 
+            // menuTheme
+            // 
+            menuTheme.DropDownItems.AddRange(new ToolStripItem[] { menuCustomTheme, menuThemeSeparator });
+            menuTheme.Name = "menuTheme";
+            menuTheme.Text = "テーマ";
+            // 
+            // menuCustomTheme
+            // 
+            menuCustomTheme.Name = "menuCustomTheme";
+            menuCustomTheme.Text = "カスタムテーマ設定...";
+            menuCustomTheme.Click += menuCustomTheme_Click;
+            // 
+            // menuOther
+            // 
+            menuOther.DropDownItems.AddRange(new ToolStripItem[] { menuShortcut, menuShortcutList, menuJapanese, menuEnglish });
+            menuOther.Name = "menuOther";
+            menuOther.Text = "その他";
+            // 
+            // menuShortcut
+            // 
+            menuShortcut.Name = "menuShortcut";
+            menuShortcut.Text = "ショートカット設定...";
+            menuShortcut.Click += menuShortcut_Click;
+            // 
+            // menuShortcutList
+            // 
+            menuShortcutList.Name = "menuShortcutList";
+            menuShortcutList.Text = "ショートカット一覧...";
+            menuShortcutList.Click += menuShortcutList_Click;
+            // 
+            // menuJapanese
+            // 
+            menuJapanese.Name = "menuJapanese";
+            menuJapanese.Text = "日本語";
+            menuJapanese.Click += menuJapanese_Click;
+            // 
+            // menuEnglish
+            // 
+            menuEnglish.Name = "menuEnglish";
+            menuEnglish.Text = "English";
+            menuEnglish.Click += menuEnglish_Click;
             // 
             // pictureBox
             // 
@@ -184,6 +262,19 @@ namespace D4Viewer.Views
         private ToolStripMenuItem menuOpen;
         private ToolStripMenuItem menuReload;
         private ToolStripMenuItem menuExit;
+        private ToolStripMenuItem menuView;
+        private ToolStripMenuItem menuOperation;
+        private ToolStripMenuItem menuBookmark;
+        private ToolStripMenuItem menuFavorite;
+        private ToolStripSeparator menuOperationSeparator;
+        private ToolStripMenuItem menuTheme;
+        private ToolStripMenuItem menuCustomTheme;
+        private ToolStripSeparator menuThemeSeparator;
+        private ToolStripMenuItem menuOther;
+        private ToolStripMenuItem menuShortcut;
+        private ToolStripMenuItem menuShortcutList;
+        private ToolStripMenuItem menuJapanese;
+        private ToolStripMenuItem menuEnglish;
         private PictureBox pictureBox;
         private Panel pnlStopL;
         private Panel pnlStopR;

@@ -14,10 +14,17 @@ namespace D4Viewer.Views
         private ThemeModel _themeModel;
         private ShortcutModel _shortcutModel;
         private BookmarkModel? _bookmarkModel;
+        private FavoriteModel _favoriteModel = new FavoriteModel();
+        private HistoryModel _historyModel;
         private string? _startPath;
         private bool _isCirculation;
         private Keys _lastKey = Keys.None;
         private int _repeat;
+
+        /// <summary>
+        /// Menu items whose check mark shows a state, with that state.
+        /// </summary>
+        private List<(ToolStripMenuItem Item, Func<bool> IsChecked)> _checks = [];
 
         /// <summary>
         /// コンストラクタ
@@ -39,7 +46,9 @@ namespace D4Viewer.Views
             _themeModel.SetCurrentType(setting.ThemeType.ToThemeType());
             menuStrip.Renderer = new Renderer(_themeModel);
             _shortcutModel = new ShortcutModel();
+            _historyModel = new HistoryModel();
             UpdateTheme();
+            InitMenu();
 
             // The wheel goes to the focused window, which is the form, not the view.
             MouseWheel += MainForm_MouseWheel;
@@ -66,23 +75,116 @@ namespace D4Viewer.Views
         ];
 
         /// <summary>
+        /// メニューの作成
+        /// </summary>
+        private void InitMenu()
+        {
+            // 表示: each item with the state it shows and its change, which is true when an
+            // archive option changed and the file is to be extracted again.
+            (string Text, Func<bool> IsChecked, Func<bool> Change)[] views =
+            [
+                ("単ページ", () => Viewer.IsSingle, () => { Viewer.SinglePage(); return false; }),
+                ("見開き", () => !Viewer.IsSingle, () => { Viewer.DoublePage(); return false; }),
+                ("右綴じ", () => Viewer.Dir, () => { Viewer.RightBinding(); return false; }),
+                ("左綴じ", () => !Viewer.Dir, () => { Viewer.LeftBinding(); return false; }),
+                ("内部書庫を展開する", () => Viewer.InnerArchive, Viewer.InnerArchiveExtract),
+                ("内部書庫を展開しない", () => !Viewer.InnerArchive, Viewer.InnerArchiveSkip),
+                ("数字を揃えて並べる", () => Viewer.MatchDigit, Viewer.MatchDigitOn),
+                ("名前のまま並べる", () => !Viewer.MatchDigit, Viewer.MatchDigitOff),
+                ("フォルダをスキップする", () => Viewer.FolderSkip, Viewer.FolderSkipOn),
+                ("フォルダをスキップしない", () => !Viewer.FolderSkip, Viewer.FolderSkipOff),
+                ("循環する", () => _isCirculation, () => { _isCirculation = true; return false; }),
+                ("循環しない", () => !_isCirculation, () => { _isCirculation = false; return false; }),
+                ("ダーク", () => _themeModel.IsDark, () => { _themeModel.ChangeMode(true); return false; }),
+                ("ライト", () => !_themeModel.IsDark, () => { _themeModel.ChangeMode(false); return false; }),
+            ];
+            foreach (var (text, isChecked, change) in views)
+            {
+                AddItem(menuView, text, isChecked).Click += async (sender, e) =>
+                {
+                    if (change() && Viewer.IsOpened)
+                    {
+                        await Viewer.ReOpen();
+                    }
+                    Viewer.ShowPage(pictureBox);
+                    UpdateView();
+                    UpdateTheme();
+                };
+            }
+
+            // 操作
+            foreach (ShortcutOperationType type in Enum.GetValues(typeof(ShortcutOperationType)))
+            {
+                var item = new ToolStripMenuItem(LocalizeModel.GetString(type.ToString())) { Tag = type };
+                item.Click += async (sender, e) => await Operate(type, 1);
+                menuOperation.DropDownItems.Add(item);
+            }
+            _checks.Add((menuFavorite, () => Viewer.IsOpened && _favoriteModel.Get(Viewer.Name).Value != null));
+
+            // テーマ
+            foreach (var name in ThemeDialog.ThemeNames)
+            {
+                AddItem(menuTheme, name, () => _themeModel.CurrentType == name.ToThemeType()).Click += (sender, e) =>
+                {
+                    _themeModel.SetCurrentType(name.ToThemeType());
+                    UpdateTheme();
+                };
+            }
+
+            // その他
+            _checks.Add((menuJapanese, () => LocalizeModel.Language == LanguageType.JP));
+            _checks.Add((menuEnglish, () => LocalizeModel.Language == LanguageType.EN));
+            UpdateChecks();
+        }
+
+        private ToolStripMenuItem AddItem(ToolStripMenuItem menu, string text, Func<bool> isChecked)
+        {
+            var item = new ToolStripMenuItem(text);
+            menu.DropDownItems.Add(item);
+            _checks.Add((item, isChecked));
+            return item;
+        }
+
+        private void UpdateChecks()
+        {
+            foreach (var (item, isChecked) in _checks)
+            {
+                item.Checked = isChecked();
+            }
+        }
+
+        /// <summary>
         /// ファイルを開く
         /// </summary>
         private async Task OpenFile(string path, bool fromDialog, int page = 0)
         {
+            // The file left is recorded with the page it was left on.
+            AddHistory();
             try
             {
                 if (await Viewer.Open(path, fromDialog, page))
                 {
                     Viewer.ShowPage(pictureBox, page);
-                    _bookmarkModel = new BookmarkModel(path);
                 }
             }
             catch (Exception)
             {
                 // Viewer.Open has already shown the error.
             }
+            if (Viewer.IsOpened)
+            {
+                _bookmarkModel = new BookmarkModel(path);
+                AddHistory();
+            }
             UpdateView();
+        }
+
+        private void AddHistory()
+        {
+            if (Viewer.IsOpened)
+            {
+                _historyModel.Create(Viewer.Name, Viewer.Page);
+            }
         }
 
         /// <summary>
@@ -93,6 +195,7 @@ namespace D4Viewer.Views
             lblPath.Text = Viewer.Name;
             lblPage.Text = Viewer.DispPage;
             pnlGuage.Width = Viewer.MaxPage == 0 ? 0 : pnlGuageBack.Width * (Viewer.Page + 1) / Viewer.MaxPage;
+            UpdateChecks();
         }
 
         /// <summary>
@@ -169,6 +272,7 @@ namespace D4Viewer.Views
             pnlStopL.BackColor = pnlGuage.BackColor;
             pnlStopR.BackColor = pnlGuage.BackColor;
             menuStrip.Invalidate();
+            UpdateChecks();
         }
 
         private async void MainForm_Shown(object sender, EventArgs e)
@@ -176,6 +280,11 @@ namespace D4Viewer.Views
             if (_startPath != null)
             {
                 await OpenFile(_startPath, false);
+            }
+            else if (_historyModel.HasHistory && File.Exists(_historyModel.History.Path))
+            {
+                // The file read last is opened again at its page.
+                await OpenFile(_historyModel.History.Path, false, _historyModel.History.Page);
             }
         }
 
@@ -258,8 +367,90 @@ namespace D4Viewer.Views
             Close();
         }
 
+        private void menuBookmark_Click(object sender, EventArgs e)
+        {
+            if (!Viewer.IsOpened)
+            {
+                return;
+            }
+            // The page or spread shown: nextPage is -1 on a single page.
+            var nextPage = Viewer.IsSingle ? -1 : Viewer.Page + 1;
+            if (!_bookmarkModel!.HasBookmarkOnPage(Viewer.Page, nextPage))
+            {
+                _bookmarkModel.Create(Viewer.Name, Viewer.Page);
+            }
+            else
+            {
+                _bookmarkModel.Delete(Viewer.Name, Viewer.Page, nextPage);
+            }
+        }
+
+        private void menuFavorite_Click(object sender, EventArgs e)
+        {
+            if (!Viewer.IsOpened)
+            {
+                return;
+            }
+            if (_favoriteModel.Get(Viewer.Name).Value == null)
+            {
+                _favoriteModel.Create(Viewer.Name);
+            }
+            else
+            {
+                _favoriteModel.Delete(Viewer.Name);
+            }
+            UpdateChecks();
+        }
+
+        private void menuCustomTheme_Click(object sender, EventArgs e)
+        {
+            using var dialog = new ThemeDialog(_themeModel, _themeModel.IsDark, isDark =>
+            {
+                _themeModel.ChangeMode(isDark);
+                _themeModel.SetCurrentType(ThemeType.Custom);
+                UpdateTheme();
+            });
+            dialog.ShowDialog(this);
+        }
+
+        private void menuShortcut_Click(object sender, EventArgs e)
+        {
+            using var dialog = new ShortcutDialog(_shortcutModel, _themeModel);
+            dialog.ShowDialog(this);
+        }
+
+        private void menuShortcutList_Click(object sender, EventArgs e)
+        {
+            using var dialog = new ShortcutViewDialog(_shortcutModel, _themeModel);
+            dialog.ShowDialog(this);
+        }
+
+        private void menuJapanese_Click(object sender, EventArgs e)
+        {
+            ChangeLanguage(LanguageType.JP);
+        }
+
+        private void menuEnglish_Click(object sender, EventArgs e)
+        {
+            ChangeLanguage(LanguageType.EN);
+        }
+
+        private void ChangeLanguage(LanguageType language)
+        {
+            LocalizeModel.Language = language;
+            foreach (ToolStripItem item in menuOperation.DropDownItems)
+            {
+                if (item.Tag is ShortcutOperationType type)
+                {
+                    item.Text = LocalizeModel.GetString(type.ToString());
+                }
+            }
+            UpdateChecks();
+        }
+
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            AddHistory();
             var bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
             _settingModel.Update(bounds.X, bounds.Y, bounds.Width, bounds.Height, Viewer.IsSingle, Viewer.Dir, Viewer.InnerArchive, Viewer.MatchDigit, _themeModel.CurrentType.ToString(), _themeModel.IsDark, _isCirculation, Viewer.FolderSkip);
             Viewer.Dispose();

@@ -15,6 +15,58 @@ namespace D4Viewer.Views
         private Action<bool> _updateAct;
 
         /// <summary>
+        /// テーマ名の一覧
+        /// </summary>
+        public static readonly string[] ThemeNames =
+        [
+            "Default",
+            "Custom",
+            "Inaba",
+            "Souya",
+            "Hinokuma",
+            "Umori",
+            "Inari",
+            "Sougetsu",
+            "Suou",
+            "Shimamura",
+            "Saionji",
+            "Sekishiro",
+            "And",
+            "Kamomi",
+            "Kanade",
+            "Kisaki",
+            "Kazami",
+            "Yunohara",
+            "Shishio",
+            "Ryugasaki",
+            "Kojo",
+            "Haibara",
+            "Shiromiya",
+            "Hashiba",
+            "Fuma",
+            "Komori",
+            "Seshima",
+            "Hira",
+            "Ooura",
+            "Tsukinoki",
+            "Konan",
+            "Shisui",
+            "Ieiri",
+            "Akane",
+            "Suzumi",
+            "Touri",
+            "Kohaku",
+            "Oinomori",
+            "Hebiyoi",
+            "Amaui",
+            "Ina",
+            "Hinata",
+            "Amatsuna",
+            "Kasukane",
+            "Uruwashi",
+        ];
+
+        /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="model"></param>
@@ -51,51 +103,7 @@ namespace D4Viewer.Views
             // Index 1 below depends on this order. Each string must also be accepted by
             // ToThemeType in cbTheme_SelectedIndexChanged.
             cbTheme.Items.Clear();
-            cbTheme.Items.Add("Default");
-            cbTheme.Items.Add("Custom");
-            cbTheme.Items.Add("Inaba");
-            cbTheme.Items.Add("Souya");
-            cbTheme.Items.Add("Hinokuma");
-            cbTheme.Items.Add("Umori");
-            cbTheme.Items.Add("Inari");
-            cbTheme.Items.Add("Sougetsu");
-            cbTheme.Items.Add("Suou");
-            cbTheme.Items.Add("Shimamura");
-            cbTheme.Items.Add("Saionji");
-            cbTheme.Items.Add("Sekishiro");
-            cbTheme.Items.Add("And");
-            cbTheme.Items.Add("Kamomi");
-            cbTheme.Items.Add("Kanade");
-            cbTheme.Items.Add("Kisaki");
-            cbTheme.Items.Add("Kazami");
-            cbTheme.Items.Add("Yunohara");
-            cbTheme.Items.Add("Shishio");
-            cbTheme.Items.Add("Ryugasaki");
-            cbTheme.Items.Add("Kojo");
-            cbTheme.Items.Add("Haibara");
-            cbTheme.Items.Add("Shiromiya");
-            cbTheme.Items.Add("Hashiba");
-            cbTheme.Items.Add("Fuma");
-            cbTheme.Items.Add("Komori");
-            cbTheme.Items.Add("Seshima");
-            cbTheme.Items.Add("Hira");
-            cbTheme.Items.Add("Ooura");
-            cbTheme.Items.Add("Tsukinoki");
-            cbTheme.Items.Add("Konan");
-            cbTheme.Items.Add("Shisui");
-            cbTheme.Items.Add("Ieiri");
-            cbTheme.Items.Add("Akane");
-            cbTheme.Items.Add("Suzumi");
-            cbTheme.Items.Add("Touri");
-            cbTheme.Items.Add("Kohaku");
-            cbTheme.Items.Add("Oinomori");
-            cbTheme.Items.Add("Hebiyoi");
-            cbTheme.Items.Add("Amaui");
-            cbTheme.Items.Add("Ina");
-            cbTheme.Items.Add("Hinata");
-            cbTheme.Items.Add("Amatsuna");
-            cbTheme.Items.Add("Kasukane");
-            cbTheme.Items.Add("Uruwashi");
+            cbTheme.Items.AddRange(ThemeNames);
 
             // Index 1 is "Custom". The resulting SelectedIndexChanged reloads the Custom theme
             // into the working copy and repaints the preview.
