@@ -113,14 +113,12 @@ public static partial class Api {
       var select = "SELECT * FROM favorite ";
       var orderby = param.OrderByDesc ? "ORDER BY create_at DESC " : "ORDER BY create_at ";
       var title  = param.TitleFilter != null && 0 < param.TitleFilter.Length ? "path LIKE '%' || $TITLE || '%' " : "";
-      // The from fragment carries a trailing AND and therefore relies on a to fragment following
-      // it.
-      var from   = param.From != null ? "$FROM <= create_at AND " : "";
+      var from   = param.From != null ? "$FROM <= create_at " : "";
       var to     = param.To   != null ? "create_at <= $TO " : "";
 
-      // WHERE is added only for from or title; a to filter alone adds no WHERE.
-      var where = (from.Length != 0 || title.Length != 0) ? "WHERE " : "";
-      var cond  = where + from + to + and(to, title) + title;
+      // WHERE is added for any of from, to or title.
+      var where = (from.Length != 0 || to.Length != 0 || title.Length != 0) ? "WHERE " : "";
+      var cond  = where + from + and(from, to + title) + to + and(to, title) + title;
       // Page is 1-based: ShowNum 10 and Page 2 skip the first 10 rows.
       var limit = $"LIMIT {param.ShowNum} OFFSET {param.ShowNum * (param.Page - 1)}";
       void bind(SQLiteCommand command) {

@@ -70,13 +70,12 @@ public static partial class Api {
       // History has no create_at column, so sorting and the date range both use the time-based id.
       var orderby = param.OrderByDesc ? "ORDER BY id DESC " : "ORDER BY id ";
       var title  = param.TitleFilter != null && 0 < param.TitleFilter.Length ? "path LIKE '%' || $TITLE || '%' " : "";
-      // The from fragment ends in AND and needs a to fragment after it to form valid SQL.
-      var from   = param.From != null ? "$FROM <= id AND " : "";
+      var from   = param.From != null ? "$FROM <= id " : "";
       var to     = param.To   != null ? "id <= $TO " : "";
 
-      // Only from or title triggers WHERE; a lone to filter gets none.
-      var where = (from.Length != 0 || title.Length != 0) ? "WHERE " : "";
-      var cond  = where + from + to + and(to, title) + title;
+      // Any of from, to or title triggers WHERE.
+      var where = (from.Length != 0 || to.Length != 0 || title.Length != 0) ? "WHERE " : "";
+      var cond  = where + from + and(from, to + title) + to + and(to, title) + title;
       // Page is 1-based, so the offset is ShowNum times (Page - 1).
       var limit = $"LIMIT {param.ShowNum} OFFSET {param.ShowNum * (param.Page - 1)}";
       void bind(SQLiteCommand command) {

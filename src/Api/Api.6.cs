@@ -129,14 +129,14 @@ public static partial class Api {
       // A score filter of zero or below means no filter; a positive value matches exactly.
       var score  = 0 < param.ScoreFilter ? $"score == {param.ScoreFilter} " : "";
       var title  = param.TitleFilter != null && 0 < param.TitleFilter.Length ? "title LIKE '%' || $TITLE || '%' " : "";
-      var from   = param.From != null ? "$FROM <= update_at AND " : "";
+      var from   = param.From != null ? "$FROM <= update_at " : "";
       var to     = param.To   != null ? "update_at <= $TO " : "";
 
-      // WHERE is emitted for from, score or title, but not for a to filter alone.
-      var where = (from.Length != 0 || score.Length != 0 || title.Length != 0) ? "WHERE " : "";
+      // WHERE is emitted for any of from, to, score or title.
+      var where = (from.Length != 0 || to.Length != 0 || score.Length != 0 || title.Length != 0) ? "WHERE " : "";
       // AND is inserted only between present fragments. With to, score and title all set this
       // gives "update_at <= $TO AND score == 4 AND title LIKE ...".
-      var cond  = where + from + to + and(to, score) + score + and(to + score, title) + title;
+      var cond  = where + from + and(from, to + score + title) + to + and(to, score) + score + and(to + score, title) + title;
       // Page is 1-based; ShowNum 10 and Page 1 give OFFSET 0.
       var limit = $"LIMIT {param.ShowNum} OFFSET {param.ShowNum * (param.Page - 1)}";
       void bind(SQLiteCommand command) {

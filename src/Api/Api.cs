@@ -131,16 +131,14 @@ public static partial class Api {
       var select = "SELECT * FROM bookmark ";
       var orderby = param.OrderByDesc ? "ORDER BY create_at DESC " : "ORDER BY create_at ";
       var title  = param.TitleFilter != null && 0 < param.TitleFilter.Length ? "path LIKE '%' || $TITLE || '%' " : "";
-      // The from fragment ends in its own AND, so it is only valid when a to fragment follows it.
-      var from   = param.From != null ? "$FROM <= create_at AND " : "";
+      var from   = param.From != null ? "$FROM <= create_at " : "";
       var to     = param.To   != null ? "create_at <= $TO " : "";
 
-      // WHERE is emitted only if from or title is present; a to filter on its own produces no
-      // WHERE keyword.
-      var where = (from.Length != 0 || title.Length != 0) ? "WHERE " : "";
+      // WHERE is emitted when any of from, to or title is present.
+      var where = (from.Length != 0 || to.Length != 0 || title.Length != 0) ? "WHERE " : "";
       // With from, to and title all set this builds "WHERE $FROM <= create_at AND create_at <= $TO
       // AND path LIKE ...".
-      var cond  = where + from + to + and(to, title) + title;
+      var cond  = where + from + and(from, to + title) + to + and(to, title) + title;
       // Page is 1-based: ShowNum 20 and Page 3 give LIMIT 20 OFFSET 40.
       var limit = $"LIMIT {param.ShowNum} OFFSET {param.ShowNum * (param.Page - 1)}";
       // The same bindings are applied to both the page query and the count query, since both share
