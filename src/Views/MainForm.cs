@@ -177,6 +177,8 @@ namespace D4Viewer.Views
                 AddHistory();
             }
             UpdateView();
+            // The favourite mark follows the file opened.
+            UpdateChecks();
         }
 
         private void AddHistory()
@@ -195,7 +197,6 @@ namespace D4Viewer.Views
             lblPath.Text = Viewer.Name;
             lblPage.Text = Viewer.DispPage;
             pnlGuage.Width = Viewer.MaxPage == 0 ? 0 : pnlGuageBack.Width * (Viewer.Page + 1) / Viewer.MaxPage;
-            UpdateChecks();
         }
 
         /// <summary>
