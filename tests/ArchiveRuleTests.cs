@@ -37,6 +37,11 @@ public class ArchiveRuleTests
         {
             Assert.Equal([1, 2, 10], Widths(matched));
         }
+        // Only the last number is padded, not the same digits inside an earlier one.
+        using (var repeated = Load(true, false, ("p21_2.png", Page(2)), ("p21_1.png", Page(1))))
+        {
+            Assert.Equal([1, 2], Widths(repeated));
+        }
     }
 
     [Fact]
@@ -73,5 +78,19 @@ public class ArchiveRuleTests
         {
             Assert.Equal(12 + 13, pair.Width);
         }
+    }
+
+    [Fact]
+    public void A_spread_of_a_single_page_stays_on_it_at_either_end()
+    {
+        using var archive = Load(false, false, Pages(1));
+
+        Assert.Equal(0, archive.Page);
+        archive.BottomItem(false, true).Item1.Dispose();
+        Assert.Equal(0, archive.Page);
+        Assert.False(archive.NextPage(1, false, false).Item2);
+        Assert.Equal(0, archive.Page);
+        archive.PrevPage(1, false, true).Item1.Dispose();
+        Assert.Equal(0, archive.Page);
     }
 }

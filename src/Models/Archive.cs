@@ -238,7 +238,7 @@ namespace D4Viewer.Models
                                         // longer than seven digits are left as they are.
                                         var verMatch = verMatchC.Last();
                                         var verMatch2 = verMatch.Value.PadLeft(7, '0');
-                                        name_bak2 = name_bak.Replace(verMatch.Value, verMatch2);
+                                        name_bak2 = name_bak.Remove(verMatch.Index, verMatch.Length).Insert(verMatch.Index, verMatch2);
                                     }
                                 }
                             }
@@ -396,7 +396,7 @@ namespace D4Viewer.Models
                                         {
                                             var verMatch = verMatchC.Last();
                                             var verMatch2 = verMatch.Value.PadLeft(7, '0');
-                                            name_bak2 = name_bak.Replace(verMatch.Value, verMatch2);
+                                            name_bak2 = name_bak.Remove(verMatch.Index, verMatch.Length).Insert(verMatch.Index, verMatch2);
                                         }
                                     }
                                 }
@@ -477,7 +477,8 @@ namespace D4Viewer.Models
                 {
                     return;
                 }
-                using IReader reader = ReaderFactory.Open(iReader.OpenEntryStream());
+                using Stream stream = iReader.OpenEntryStream();
+                using IReader reader = ReaderFactory.Open(stream);
                 while (reader.MoveToNextEntry())
                 {
                     // キャンセルされていたら終了
@@ -528,7 +529,7 @@ namespace D4Viewer.Models
                                         {
                                             var verMatch = verMatchC.Last();
                                             var verMatch2 = verMatch.Value.PadLeft(7, '0');
-                                            name_bak2 = name_bak.Replace(verMatch.Value, verMatch2);
+                                            name_bak2 = name_bak.Remove(verMatch.Index, verMatch.Length).Insert(verMatch.Index, verMatch2);
                                         }
                                     }
                                 }
@@ -631,8 +632,8 @@ namespace D4Viewer.Models
                         // 循環モードを設定しているとき
                         var entryCnt = _entries.Count;
                         // Wrapping back lands on the last page in single mode and on Count-2
-                        // otherwise, half steps included.
-                        _page = entryCnt - (isOnePage ? 1 : 2);
+                        // otherwise, half steps included, and never before page 0.
+                        _page = Math.Max(0, entryCnt - (isOnePage ? 1 : 2));
                     }
                     else
                     {
@@ -656,7 +657,7 @@ namespace D4Viewer.Models
                         }
                         else
                         {
-                            _page = entryCnt - addn;
+                            _page = Math.Max(0, entryCnt - addn);
                             ret = false;
                         }
                     }
@@ -709,7 +710,7 @@ namespace D4Viewer.Models
                 var entryCnt = _entries.Count;
                 if (entryCnt - (addn - 1) <= _page)
                 {
-                    _page = entryCnt - addn;
+                    _page = Math.Max(0, entryCnt - addn);
                     ret = false;
                 }
                 return ret;
@@ -764,7 +765,7 @@ namespace D4Viewer.Models
                 var entryCnt = _entries.Count;
                 if (entryCnt - (addn - 1) <= _page)
                 {
-                    _page = entryCnt - addn;
+                    _page = Math.Max(0, entryCnt - addn);
                     ret = false;
                 }
                 return ret;
@@ -854,6 +855,8 @@ namespace D4Viewer.Models
                             g.DrawImage(image4, 0, 0, image4.Width, image4.Height);
                             g.DrawImage(image3, image4.Width, 0, image3.Width, image3.Height);
                         }
+                        image1.Dispose();
+                        image2.Dispose();
                     }
                 }
                 return ret;
@@ -917,9 +920,9 @@ namespace D4Viewer.Models
         public (System.Drawing.Image, bool) BottomItem(bool isOnePage, bool dir)
         {
             var ret = false;
-            // The bottom is the last page in single mode and Count-2 otherwise. The bool reports
-            // whether the page changed.
-            var bottom = _entries.Count - (isOnePage ? 1 : 2);
+            // The bottom is the last page in single mode and Count-2 otherwise, but not below 0
+            // for a single entry. The bool reports whether the page changed.
+            var bottom = Math.Max(0, _entries.Count - (isOnePage ? 1 : 2));
             if (_page != bottom)
             {
                 _page = bottom;
