@@ -28,6 +28,14 @@ public class DataTests
         Assert.True(model.Delete("a.zip", 3, 4).IsSuccess);
         Assert.Equal([1], new BookmarkModel("a.zip").Bookmarks.Select(x => x.Page));
         Assert.False(model.HasBookmarkOnPage(3, 4));
+
+        // A create that fails leaves nothing in the cache, and deleting all empties it.
+        new BookmarkModel("a.zip").Create("a.zip", 7);
+        Assert.Null(model.Create("a.zip", 7).Value);
+        Assert.False(model.HasBookmarkOnPage(8));
+        Assert.True(model.DeleteAll("a.zip").IsSuccess);
+        Assert.False(model.HasBookmark);
+        Assert.Empty(new BookmarkModel("a.zip").Bookmarks);
     }
 
     [Fact]
@@ -108,6 +116,11 @@ public class DataTests
         theme.BackColorD = Color.FromArgb(255, 1, 2, 3);
         model.Update(theme);
         Assert.Equal(Color.FromArgb(255, 1, 2, 3), new ThemeModel(false).Get().Value.BackColorD);
+
+        // System has no palette of its own and reads as Default.
+        Assert.Same(model.Get(ThemeType.Default), model.Get(ThemeType.System));
+        model.SetCurrentType(ThemeType.System);
+        Assert.Same(model.Get(ThemeType.Default), model.GetCurrentTheme());
     }
 
     [Fact]

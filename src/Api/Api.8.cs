@@ -136,9 +136,11 @@ public static partial class Api {
           }
         }
       } catch (Exception e) {
-        // If the read after commit fails, this rollback follows an already committed transaction
-        // and the error is still reported with a null list.
-        transaction?.Rollback();
+        // A read that fails after commit finds the transaction already closed, so only an open
+        // one is rolled back; the error is reported with a null list.
+        if (transaction?.Connection != null) {
+          transaction.Rollback();
+        }
         list = null;
         errorMessage = e.Message;
       }

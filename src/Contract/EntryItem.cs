@@ -58,9 +58,20 @@ namespace D4Viewer.Contract
 
         /// <summary>
         /// An archive entry hands out a new stream on each call, while a plain entry always gives
-        /// back the same Reader, which is disposed with this item.
+        /// back the same Reader, rewound to its start, which is disposed with this item.
         /// </summary>
-        public Stream OpenStream => this.Archive == null ? this.Reader : this.Archive.OpenEntryStream();
+        public Stream OpenStream
+        {
+            get
+            {
+                if (this.Archive == null)
+                {
+                    this.Reader.Position = 0;
+                    return this.Reader;
+                }
+                return this.Archive.OpenEntryStream();
+            }
+        }
 
         public EntryItem(Stream reader, string name, string convertedName)
         {
@@ -164,7 +175,13 @@ namespace D4Viewer.Contract
                 this.No = no;
                 // Decoding reads the whole stream at once; a bad or unsupported image throws out
                 // of LoadCache and leaves CacheItem null.
-                this.Image = Image.FromStream(entryItem.OpenStream);
+                var stream = entryItem.OpenStream;
+                this.Image = Image.FromStream(stream);
+                // An archive entry's stream is opened for this decode alone.
+                if (entryItem.IsArchive)
+                {
+                    stream.Dispose();
+                }
             }
             catch (Exception)
             {

@@ -142,6 +142,7 @@ namespace D4Viewer.Models
                             archive.Dispose();
                             this._items.Remove(archive);
                             archive = GetArchive(name);
+                            _current = archive;
                             // The replacement entry is loaded here directly because the loop only
                             // waits and never triggers a load itself.
                             _Load(archive, name, innerArchive, matchDigit, folderSkip);
@@ -179,6 +180,7 @@ namespace D4Viewer.Models
                 else
                 {
                     MessageBox.Show($"{ext} は未対応です。");
+                    _items.Remove(archive);
                 }
             }
             catch (Exception)

@@ -65,9 +65,8 @@ namespace D4Viewer.Models
         public ApiResponse<Bookmark> Create(string path, int page)
         {
             var ret = new ApiResponse<Bookmark>(Api.Api.Call("bookmark/create", new RequestCreateBookmark(path, page)));
-            // The cache holds at most one entry per page, but ret.Value is added even when the
-            // call failed, which can put a null in the list.
-            if (!this._list.Any(x => x.Page == page))
+            // The cache holds at most one entry per page, and only what the service created.
+            if (ret.IsSuccess && !this._list.Any(x => x.Page == page))
             {
                 this._list.Add(ret.Value);
             }
@@ -102,8 +101,13 @@ namespace D4Viewer.Models
 
         public ApiResponse DeleteAll(string path)
         {
-            // Page arguments 0, 0 are passed and the cached list is not cleared here.
-            return Api.Api.Call("bookmark/delete/all", new RequestDeleteBookmark(path, 0, 0));
+            // Page arguments 0, 0 are passed; the cached list is cleared once the service succeeds.
+            var ret = Api.Api.Call("bookmark/delete/all", new RequestDeleteBookmark(path, 0, 0));
+            if (ret.IsSuccess)
+            {
+                this._list.Clear();
+            }
+            return ret;
         }
 
         /// <summary>

@@ -129,11 +129,11 @@ namespace D4Viewer.Models
         /// </summary>
         public Theme Get(ThemeType type)
         {
-            // Any type without an entry in the table is read as ThemeType.System instead of the
-            // one requested. The lookup below then uses that key.
+            // Any type without an entry in the table, System included, is read as
+            // ThemeType.Default instead of the one requested. The lookup below then uses that key.
             if (!_themeData.ContainsKey(type))
             {
-                type = ThemeType.System;
+                type = ThemeType.Default;
             }
             return _themeData[type];
         }
@@ -147,10 +147,10 @@ namespace D4Viewer.Models
             // looked up.
             ThemeType type = CurrentType;
             // Same fallback as Get(ThemeType): a selection with no entry is read as
-            // ThemeType.System.
+            // ThemeType.Default.
             if (!_themeData.ContainsKey(CurrentType))
             {
-                type = ThemeType.System;
+                type = ThemeType.Default;
             }
             return _themeData[type];
         }

@@ -162,20 +162,19 @@ namespace D4Viewer.Models
                         _currentFolder = path;
 
                         _files.Clear();
-                        // The rebuild is not awaited, so NextFile and PrevFile stay disabled
-                        // through _validChangeFile until UpdateFileList has set the index and
-                        // started preloading.
-                        _ = Task.Run(() => UpdateFileList(name));
+                        // The rebuild runs beside the load and is awaited with it, so Clear below
+                        // sees the neighbours; NextFile and PrevFile stay disabled through
+                        // _validChangeFile until UpdateFileList has set the index.
+                        tasks.Add(Task.Run(() => UpdateFileList(name)));
                         UpdateFolderList = true;
                     }
                     else
                     {
-                        // AdvanceReading uses _currentIndex before it is updated below, so the
-                        // neighbours it preloads belong to the previously current file.
+                        // The index is set first, so AdvanceReading preloads this file's neighbours.
+                        _currentIndex = _files.IndexOf(name);
                         AdvanceReading(name);
                         UpdateFolderList = false;
                         _validChangeFile = true;
-                        _currentIndex = _files.IndexOf(name);
                     }
 
                     // Loading runs on the thread pool so the UI stays responsive while the archive
