@@ -52,7 +52,7 @@ public static partial class Api {
   /// </summary>
   /// <param name="req">ビューポイントファイルパス</param>
   /// <returns>削除したビューポイントファイルパス</returns>
-  private static ApiResponse DeletFavorite(ApiRequest req) {
+  private static ApiResponse DeleteFavorite(ApiRequest req) {
     var param = Request<RequestDeleteFavorite>(req);
     var errorMessage = default(string);
     using (var transaction = Connection?.BeginTransaction()) {

@@ -21,7 +21,7 @@ public static partial class Api {
     { "history/latest/list",  GetHistoryLatestList  },
     { "history/delete",       DeleteHistory         },
     { "favorite/create",      CreateFavorite        },
-    { "favorite/delete",      DeletFavorite         },
+    { "favorite/delete",      DeleteFavorite         },
     { "favorite",             GetFavorite           },
     { "favorite/list",        GetFavoriteList       },
     { "bookmark/create",      CreateBookmark        },

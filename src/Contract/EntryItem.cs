@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection.Emit;
 using SharpCompress.Common;
-using SharpCompress.Compressors.Xz;
 using SharpCompress.Archives;
 
 
@@ -45,7 +43,7 @@ namespace D4Viewer.Contract
         /// <summary>
         /// キャッシュの画像の取得
         /// </summary>
-        public Image? Image => this.CacheItem?.Image ?? null;
+        public Image? Image => this.CacheItem?.Image;
         /// <summary>
         /// キャッシュ時のindexを取得
         /// </summary>

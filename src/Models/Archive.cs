@@ -248,8 +248,8 @@ namespace D4Viewer.Models
                         // matchDigit on, "ch1/p7.jpg" gives "ch1_p0000007".
                         var name_new = dir_ + "_" + name_bak2;
                         // リストに追加
-                        var tin = new MatchDigitItem(entry, name, name_new, ext);
-                        lists.Add(tin);
+                        var item = new MatchDigitItem(entry, name, name_new, ext);
+                        lists.Add(item);
 
                         // 最初のフォルダの時はスキップリストに追加
                         if (folderSkip && nameFolder2 != nameFolder)
@@ -293,12 +293,12 @@ namespace D4Viewer.Models
                         }
                         else
                         {
-                            bool flag = skipList.Contains(key.ConvertedName);
+                            bool isFolderStart = skipList.Contains(key.ConvertedName);
 
                             // The first top-level image always opens an entry point, so the list
                             // starts at that image's index. With folderSkip, the first image of
                             // each folder also opens one.
-                            if ( innerFirst || ( flag && folderSkip ) )
+                            if ( innerFirst || ( isFolderStart && folderSkip ) )
                             {
                                 innerFirst = false;
                                 // エントリ数の増加
@@ -617,14 +617,14 @@ namespace D4Viewer.Models
         /// <param name="isOnePage">単一ページモード</param>
         /// <param name="isCirculation">循環モード</param>
         /// <returns></returns>
-        protected bool ChangeValidPage(int dir = 1, bool isOnePage = false, bool isCirculation = false, bool isHarf=false )
+        protected bool ChangeValidPage(int dir = 1, bool isOnePage = false, bool isCirculation = false, bool isHalf=false )
         {
             try
             {
                 bool ret = true;
                 // A half step moves one page even in spread mode, which shifts how the pages pair
                 // up.
-                _page += (isOnePage||isHarf ? 1 : 2) * dir;
+                _page += (isOnePage||isHalf ? 1 : 2) * dir;
                 if (_page < 0)
                 {
                     if ( isCirculation )
@@ -674,7 +674,7 @@ namespace D4Viewer.Models
         /// </summary>
         /// <param name="dir"></param>
         /// <param name="isOnePage"></param>
-        protected bool ChangeInnerValidPage(int dir = 1, bool isOnePage = false, bool isHarf=false )
+        protected bool ChangeInnerValidPage(int dir = 1, bool isOnePage = false, bool isHalf=false )
         {
             try
             {
@@ -725,7 +725,7 @@ namespace D4Viewer.Models
         /// </summary>
         /// <param name="dir"></param>
         /// <param name="isOnePage"></param>
-        protected bool ChangeBookmarkValidPage(IReadOnlyList<int> pages, int dir = 1, bool isOnePage = false, bool isHarf=false )
+        protected bool ChangeBookmarkValidPage(IReadOnlyList<int> pages, int dir = 1, bool isOnePage = false, bool isHalf=false )
         {
             try
             {
@@ -931,11 +931,11 @@ namespace D4Viewer.Models
             return (ShowItem(isOnePage, dir), ret);
         }
 
-        public (System.Drawing.Image, bool) NextPage(int repeat, bool isOnePage, bool isCirculation, bool isHarf=false, bool dir=true)
+        public (System.Drawing.Image, bool) NextPage(int repeat, bool isOnePage, bool isCirculation, bool isHalf=false, bool dir=true)
         {
             try
             {
-                var page_valid = ChangeValidPage(1, isOnePage, isCirculation, isHarf);
+                var page_valid = ChangeValidPage(1, isOnePage, isCirculation, isHalf);
                 // The page moves on every call, but an image is built only when repeat is 1 or
                 // less or is odd. Repeat 2 returns null with the page still advanced, and repeat 3
                 // builds an image.
@@ -949,11 +949,11 @@ namespace D4Viewer.Models
             }
         }
 
-        public (System.Drawing.Image, bool) PrevPage(int repeat, bool isOnePage, bool isCirculation, bool isHarf=false, bool dir=true)
+        public (System.Drawing.Image, bool) PrevPage(int repeat, bool isOnePage, bool isCirculation, bool isHalf=false, bool dir=true)
         {
             try
             {
-                var page_valid = ChangeValidPage(-1, isOnePage, isCirculation, isHarf);
+                var page_valid = ChangeValidPage(-1, isOnePage, isCirculation, isHalf);
                 return repeat <= 1 || (repeat & 1 ) == 1
                     ? (ShowItem(isOnePage, dir), page_valid)
                     : (null, page_valid);

@@ -295,7 +295,7 @@ namespace D4Viewer.Models
 		/// <summary>
 		/// Delegates to ShortcutOperationType.BottomPage.
 		/// </summary>
-		public bool BotomPage(KeyEventArgs e, bool dir) => Run(ShortcutOperationType.BottomPage, e, dir);
+		public bool BottomPage(KeyEventArgs e, bool dir) => Run(ShortcutOperationType.BottomPage, e, dir);
 
 
 
@@ -326,7 +326,7 @@ namespace D4Viewer.Models
 		public bool PrevSinglePage(MouseEventArgs e, bool dir, Keys mod, int delta = 0) => Run(ShortcutOperationType.PrevSinglePage, e, dir, mod, delta);
 		public bool SwitchingPageDisplay(MouseEventArgs e, bool dir, Keys mod, int delta = 0) => Run(ShortcutOperationType.SwitchingPageDisplay, e, dir, mod, delta);
 		public bool TopPage(MouseEventArgs e, bool dir, Keys mod, int delta = 0) => Run(ShortcutOperationType.TopPage, e, dir, mod, delta);
-		public bool BotomPage(MouseEventArgs e, bool dir, Keys mod, int delta = 0) => Run(ShortcutOperationType.BottomPage, e, dir, mod, delta);
+		public bool BottomPage(MouseEventArgs e, bool dir, Keys mod, int delta = 0) => Run(ShortcutOperationType.BottomPage, e, dir, mod, delta);
 
 
 

@@ -513,11 +513,11 @@ namespace D4Viewer.Models
         /// 次のページ
         /// nはIsSingleを無視する
         /// </summary>
-        public static (bool Success, enums.TransitionStatus Status) NextPage(int repeat, PictureBox pb, bool isCirculation, bool isHarf = false)
+        public static (bool Success, enums.TransitionStatus Status) NextPage(int repeat, PictureBox pb, bool isCirculation, bool isHalf = false)
         {
             if (_currentArchive != null)
             {
-                var (img, ret) = _currentArchive.NextPage(repeat, IsSingle, isCirculation, isHarf, Dir);
+                var (img, ret) = _currentArchive.NextPage(repeat, IsSingle, isCirculation, isHalf, Dir);
                 // A null image leaves the current picture in place, so reaching the end without
                 // circulation keeps the last page visible.
                 if (img != null)
@@ -535,11 +535,11 @@ namespace D4Viewer.Models
         /// 前のページ
         /// nはIsSingleを無視する
         /// </summary>
-        public static (bool Success, enums.TransitionStatus Status) PrevPage(int repeat, PictureBox pb, bool isCirculation, bool isHarf = false)
+        public static (bool Success, enums.TransitionStatus Status) PrevPage(int repeat, PictureBox pb, bool isCirculation, bool isHalf = false)
         {
             if (_currentArchive != null)
             {
-                var (img, ret) = _currentArchive.PrevPage(repeat, IsSingle, isCirculation, isHarf, Dir);
+                var (img, ret) = _currentArchive.PrevPage(repeat, IsSingle, isCirculation, isHalf, Dir);
                 if (img != null)
                 {
                     pb.Image?.Dispose();

@@ -71,7 +71,7 @@ namespace D4Viewer.Views
             (ShortcutOperationType.PrevSinglePage, _shortcutModel.PrevSinglePage, _shortcutModel.PrevSinglePage),
             (ShortcutOperationType.SwitchingPageDisplay, _shortcutModel.SwitchingPageDisplay, _shortcutModel.SwitchingPageDisplay),
             (ShortcutOperationType.TopPage, _shortcutModel.TopPage, _shortcutModel.TopPage),
-            (ShortcutOperationType.BottomPage, _shortcutModel.BotomPage, _shortcutModel.BotomPage),
+            (ShortcutOperationType.BottomPage, _shortcutModel.BottomPage, _shortcutModel.BottomPage),
         ];
 
         /// <summary>
